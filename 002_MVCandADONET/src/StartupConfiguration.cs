@@ -10,7 +10,7 @@ namespace MVC_and_ADO.NET
     {
         public static void SetupAutoMapper()
         {
-            AutoMapper.Mapper.CreateMap<OrdersDto, OrderInfo>();
+            AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<OrdersDto, OrderInfo>());
         }
     }
 }

@@ -1,0 +1,3 @@
+CREATE TABLE Orders (OrderID INTEGER PRIMARY KEY, OrderDate DATETIME NOT NULL, CustomerID TEXT NOT NULL, ShipName TEXT NOT NULL);
+INSERT INTO Orders VALUES (1, '1996-07-04 00:00:00', 'VINET', 'Vins et alcools Chevalier');
+INSERT INTO Orders VALUES (2, '1996-07-05 00:00:00', 'TOMSP', 'Toms Spezialitäten');

@@ -1,0 +1,1 @@
+<%@ Application Inherits="MVC_and_ADO.NET.MvcApplication" %>
