@@ -33,6 +33,7 @@ namespace MVC_and_ADO.NET.Controllers
             return View();
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int orderID)
         {
             OrdersRepository repos = new OrdersRepository();
